@@ -1,0 +1,7 @@
+namespace EldeTro.Cash_Interface {
+    /// <summary>
+    /// Column 1 of the loaded rows must hold an Int16.
+    /// </summary>
+    public abstract class BCCash_ServiceWorkers : BCCash_KeyValueTbl<short, bxServiceWorkers> {
+    }
+}
