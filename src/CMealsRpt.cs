@@ -42,4 +42,18 @@ namespace EldeTro
         public short iInfants = 0;
         public string sRemark = "";
     }
+
+    /// <summary>
+    /// Meal-plan line handed to BCDBInterface.InsUpdMealsPlan.
+    /// </summary>
+    public class CMealPlanLine
+    {
+    }
+
+    /// <summary>
+    /// Meal-timing line handed to BCDBInterface.InsUpdAddsMealsTiming.
+    /// </summary>
+    public class BCMealTimingLine
+    {
+    }
 }

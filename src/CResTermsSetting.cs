@@ -4,6 +4,34 @@ using System.Data;
 namespace EldeTro
 {
     /// <summary>
+    /// One line of the reservation-terms settings: its type, two stored values, and whether a
+    /// setter changed it since it was loaded.
+    /// </summary>
+    public class BCResTermsSetting
+    {
+        protected eResTermsSettings_LineType_t _eLineType;
+        protected string _sValue_0;
+        protected string _sValue_1;
+        protected bool _bNeedUpdate;
+
+        public BCResTermsSetting()
+        {
+        }
+
+        public eResTermsSettings_LineType_t eLineType { get { return _eLineType; } }
+        public string sValue_0 { get { return _sValue_0; } }
+        public string sValue_1 { get { return _sValue_1; } }
+        public bool bNeedUpdate { get { return _bNeedUpdate; } }
+    }
+    /// <summary>
+    /// Image line: width and style, which the derived line parses from and writes to _sValue_1.
+    /// </summary>
+    public class CResTermsSetting_IMG : BCResTermsSetting
+    {
+        protected int _iWidth;
+        protected int _iStyle;
+    }
+    /// <summary>
     /// Logo line settings kept in _sValue_1 as "width~style~hideName~fromSite", for example
     /// "100~2~0~1". The last two fields are stored as 1 or 0.
     /// </summary>

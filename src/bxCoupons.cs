@@ -1,3 +1,5 @@
+using System;
+
 namespace EldeTro {
     /// <summary>
     /// Bit flags, for example Weekend|Lina is 0x14.
@@ -25,5 +27,21 @@ namespace EldeTro {
 
     public enum eCouponType_t2 {
         Adds = 0x1
+    }
+
+    /// <summary>
+    /// One coupon profile, as dicCouponTypes fills it and InsUpd_CouponType stores it.
+    /// </summary>
+    public class CCouponType {
+        public bool bActive;
+        public bool bMyCoupons;
+        public decimal cCouponValue;
+        public int iCouponCompanyId;
+        public int iCouponId;
+        public int iFlag;
+        public Int16 iItemId;
+        public Int16 iCouponType;
+        public string sDesc;
+        public string sKey { get { return iItemId.ToString() + "~" + iCouponId.ToString(); } }
     }
 }
