@@ -24,6 +24,9 @@ namespace EldeTro
             }
             set
             {
+                if (_dic == null)
+                { Fill(); }
+
                 if (!_dic.ContainsKey(i)) { _dic.Add(i, 1); }
                 _dic[i] = value;
             }

@@ -560,6 +560,8 @@ namespace EldeTro
             = bSet_sSubDeptDesc
             = bSet_iPack_ExtraId
             = bSet_iPack_Qty
+            = bSet_cWeekendDiff
+            = bSet_bPriceCategory
             = false;
         }
 

@@ -30,7 +30,7 @@ namespace EldeTro
         public static string Format(decimal cValue, int iLength , bool bNoSign)
         {
             string sRet;
-            string s = cValue.ToString("N2");
+            string s = Math.Abs(cValue).ToString("N2");
             s = s.Replace(".", "");
             s = s.Replace(",", "");
             if (!bNoSign)

@@ -5,11 +5,14 @@ namespace EldeTro.Cash_Interface
 {
     public abstract class BCCash_Table
     {
-        protected bool c = true;
+        /// <summary>
+        /// When false, Get skips the clean-flag checks and reloads from the database on every call.
+        /// </summary>
+        protected bool _bTrustCash = true;
 
         public bool bTrustCash
         {
-            set { c = value; }
+            set { _bTrustCash = value; }
         }
     }
 

@@ -30,13 +30,6 @@ namespace EldeTro.Cash_Interface {
         protected abstract void Clean(ref T L, DataRow dr);
 
         /// <summary>
-        /// When false, Get skips the clean-flag checks and reloads from the database on every call.
-        /// </summary>
-        private bool _bTrustCash = true;
-
-        public bool bTrustCash { set { this._bTrustCash = value; } }
-
-        /// <summary>
         /// Empties the lines and flags for one property and sets _ItemIsClean false, so the next
         /// Get(iItemId) does a full load.
         /// </summary>
@@ -258,7 +251,7 @@ namespace EldeTro.Cash_Interface {
 
         /// <summary>
         /// A cached key is flagged dirty for the next Get. An unknown key after a full load gets a
-        /// NewLine with no clean flag, so Get(iItemId, PK) loads it.
+        /// NewLine flagged dirty, so either Get loads it.
         /// </summary>
         public void MarkDirty(short iItemId, TKey PK) {
             bool bContains = false;
@@ -305,6 +298,7 @@ namespace EldeTro.Cash_Interface {
                     if (_ItemIsClean.ContainsKey(iItemId) && _ItemIsClean[iItemId] == true) {
                         T L = this.NewLine(iItemId, PK);
                         this._Data[iItemId].Add(PK, L);
+                        this._IsClean[iItemId].Add(PK, false);
                     }
                 }
                 catch {

@@ -42,10 +42,6 @@ namespace EldeTro.Cash_Interface
         public xAddsMnged()
         {
         }
-        /// <summary>
-        /// iPackageId, bIsPackageHeader and bClean are not set here, so a copy has them at their
-        /// defaults.
-        /// </summary>
         public xAddsMnged(bxAddsMnged ToCopy)
         {
             bParentdtValue = ToCopy.bParentdtValue;
@@ -69,6 +65,9 @@ namespace EldeTro.Cash_Interface
             bPaid = ToCopy.bPaid;
             iParentRoomStatus = ToCopy.iParentRoomStatus;
             iAgentId = ToCopy.iAgentId;
+            iPackageId = ToCopy.iPackageId;
+            bIsPackageHeader = ToCopy.bIsPackageHeader;
+            bClean = ToCopy.bClean;
         }
     }
 
