@@ -195,7 +195,7 @@ namespace EldeTro
                     case 0: sCurrency = "ILS"; break;
                     case 1: sCurrency = "USD"; break;
                     case 2: sCurrency = "EURO"; break;
-                    case 3: sCurrency = "GBS"; break;
+                    case 3: sCurrency = "GBP"; break;
                     default:
                         // Every row is scanned, and the last row whose iCurrencyId matches
                         // supplies sShortDesc.
@@ -281,6 +281,7 @@ namespace EldeTro
             try { dsAdds = dsResLines_Paid("Paid_Per_Order_Adds", iItemId, iOrderId, iCountryCurrency, cResDiscountPercent); }
             catch { }
 
+            if (dsRooms == null || dsAdds == null) { return dsRooms ?? dsAdds; }
             if (dsRooms != null && dsRooms.Tables != null)
             {
                 // If there are no room rows, the extras result is returned as-is. That result may

@@ -458,51 +458,51 @@ namespace EldeTro
         }
 
         /// <summary>
-        /// Bit 1 (value 2) of iFlag. The setter can only turn the bit on: assigning false leaves it
-        /// set, and the check stops it from being added twice, which would carry into the next bit.
+        /// Bit 1 (value 2) of iFlag. The setter flips the bit only when it differs from the value, so
+        /// true twice does not carry into the next bit.
         /// </summary>
         public bool bFavorite
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 1d))) > 0); }
-            set { if ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 1d))) == 0) { iFlag += System.Convert.ToInt32(Math.Pow(2d, 1d)); bSet_iFlag = true; } }
+            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 1d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 1d)); bSet_iFlag = true; } }
         }
         public bool bInventory
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 2d))) > 0); }
-            // Bit 2 (value 4). As with bFavorite, it is set only and never cleared.
-            set { if ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 2d))) == 0) { iFlag += System.Convert.ToInt32(Math.Pow(2d, 2d)); bSet_iFlag = true; } }
+            // Bit 2 (value 4).
+            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 2d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 2d)); bSet_iFlag = true; } }
         }
         public bool bOverLoadOnRoom
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 4d))) > 0); }
-            // Bit 4 (value 16), set only.
-            set { if ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 4d))) == 0) { iFlag += System.Convert.ToInt32(Math.Pow(2d, 4d)); bSet_iFlag = true; } }
+            // Bit 4 (value 16).
+            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 4d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 4d)); bSet_iFlag = true; } }
         }
 
         public bool bHidePackageLines
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 3d))) > 0); }
-            // Bit 3 (value 8), set only.
-            set { if ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 3d))) == 0) { iFlag += System.Convert.ToInt32(Math.Pow(2d, 3d)); bSet_iFlag = true; } }
+            // Bit 3 (value 8).
+            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 3d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 3d)); bSet_iFlag = true; } }
         }
         public bool bVatFree
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 5d))) > 0); }
-            // Bit 5 (value 32), set only.
-            set { if ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 5d))) == 0) { iFlag += System.Convert.ToInt32(Math.Pow(2d, 5d)); bSet_iFlag = true; } }
+            // Bit 5 (value 32).
+            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 5d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 5d)); bSet_iFlag = true; } }
         }
 
         public bool bDynamicInventory
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 7d))) > 0); }
-            // Bit 7 (value 128), set only.
-            set { if ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 7d))) == 0) { iFlag += System.Convert.ToInt32(Math.Pow(2d, 7d)); bSet_iFlag = true; } }
+            // Bit 7 (value 128).
+            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 7d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 7d)); bSet_iFlag = true; } }
         }
         public bool bDateTiming
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 6d))) > 0); }
-            // Bit 6 (value 64), set only.
-            set { if ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 6d))) == 0) { iFlag += System.Convert.ToInt32(Math.Pow(2d, 6d)); bSet_iFlag = true; } }
+            // Bit 6 (value 64).
+            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 6d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 6d)); bSet_iFlag = true; } }
         }
         public Int16 iDefaultQty
         {

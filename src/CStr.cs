@@ -144,9 +144,9 @@ namespace EldeTro
                     }
 
 
-                    for (int ix = 0; ix < sValue.Length; ix++)
+                    for (int ix = 0; ix <= sValue.Length; ix++)
                     {
-                        if (IsEnglishLetterOrNumber(Convert.ToChar(sValue.Substring(ix, 1))) == true)
+                        if (ix < sValue.Length && IsEnglishLetterOrNumber(Convert.ToChar(sValue.Substring(ix, 1))) == true)
                         {
                             if (ifs == -1)
                             {
@@ -164,12 +164,12 @@ namespace EldeTro
                             {
                                 sValue =  sValue.Substring(0, ifs) + _Reverse(sValue.Substring(ifs, (ile == -1 ? ifs : ile) - ifs + 1)) + (sValue.Length > (ile == -1 ? ifs : ile) ? sValue.Substring((ile == -1 ? ifs : ile) + 1) : "");
 
-                                sValue = sValue.Replace("~", " ");
-
                                 ifs = ile = -1;
                             }
                         }
                     }
+
+                    sValue = sValue.Replace("~", " ");
                 }
 
             }

@@ -75,7 +75,9 @@ namespace EldeTro
 
         public override bool Equals(object Obj)
         {
-           ExtFlags flags = (ExtFlags)Obj;
+           ExtFlags flags = Obj as ExtFlags;
+            if (flags == null)
+                return false;
 
             if (flags.ClientConfirmed != ClientConfirmed)
                 return false;

@@ -35,7 +35,7 @@ namespace EldeTro.Cash_Interface {
         /// </summary>
         public void Clear(short iItemId) {
             try {
-                if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker());
+                lock(this._Locker) { if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker()); }
 
                 lock(this._Locker[iItemId]) { _Locker[iItemId].Enter_Write(); }
 
@@ -63,7 +63,7 @@ namespace EldeTro.Cash_Interface {
 
             if (_bTrustCash) {
                 try {
-                    if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker());
+                    lock(this._Locker) { if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker()); }
 
                     lock(this._Locker[iItemId]) { _Locker[iItemId].Enter_Read(); }
 
@@ -81,7 +81,7 @@ namespace EldeTro.Cash_Interface {
 
             if (bIsClean == false) {
                 try {
-                    if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker());
+                    lock(this._Locker) { if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker()); }
 
                     lock(this._Locker[iItemId]) { _Locker[iItemId].Enter_Write(); }
 
@@ -119,7 +119,7 @@ namespace EldeTro.Cash_Interface {
 
             if (_bTrustCash) {
                 try {
-                    if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker());
+                    lock(this._Locker) { if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker()); }
 
                     lock(this._Locker[iItemId]) { _Locker[iItemId].Enter_Read(); }
 
@@ -142,7 +142,7 @@ namespace EldeTro.Cash_Interface {
 
             if (bIsClean == false) {
                 try {
-                    if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker());
+                    lock(this._Locker) { if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker()); }
 
                     lock(this._Locker[iItemId]) { _Locker[iItemId].Enter_Write(); }
 
@@ -258,7 +258,7 @@ namespace EldeTro.Cash_Interface {
             bool bIsClean = false;
 
             try {
-                if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker());
+                lock(this._Locker) { if (this._Locker.ContainsKey(iItemId) == false) this._Locker.Add(iItemId, new CCash_Locker()); }
 
                 lock(this._Locker[iItemId]) { _Locker[iItemId].Enter_Read(); }
 

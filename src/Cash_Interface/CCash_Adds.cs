@@ -39,18 +39,14 @@ namespace EldeTro.Cash_Interface
         public String                       sCouponNo;
         public Boolean                      bCouponRecieved;
         public Int16                        iCouponRecievedBy;
-        /// <summary>
-        /// The private fields dtCouponRecieved, bIsPackageHeader and bBonPrinted are reachable only
-        /// inside this class. Derived classes and the copy constructor cannot read or set them.
-        /// </summary>
-        private DateTime                    dtCouponRecieved;
+        public DateTime                     dtCouponRecieved;
         public Int32                        iReservationLineId;
         public Int32                        iCouponInvoiceId;
-        private Boolean                     bIsPackageHeader;
+        public Boolean                      bIsPackageHeader;
         public Int16                        iPackageId;
         public Int32                        iPackageParentLineId;
         public Int16                        iCouponItemId;
-        private Boolean                     bBonPrinted;
+        public Boolean                      bBonPrinted;
         public Int32                        iSubItemId;
         public Int16                        iRoomId;
         public Int32                        iPrevLineId;
@@ -63,12 +59,14 @@ namespace EldeTro.Cash_Interface
         {
         }
         /// <summary>
-        /// Copies every public field. The three private fields stay at their defaults in the copy.
+        /// Copies every field.
         /// </summary>
         public xAdds(bxAdds ToCopy)
         {
+            bBonPrinted = ToCopy.bBonPrinted;
             bCoupon = ToCopy.bCoupon;
             bCouponRecieved = ToCopy.bCouponRecieved;
+            bIsPackageHeader = ToCopy.bIsPackageHeader;
             bPaid = ToCopy.bPaid;
             cAdds = ToCopy.cAdds;
             cDiscount = ToCopy.cDiscount;
@@ -76,6 +74,7 @@ namespace EldeTro.Cash_Interface
             cUnitPrice = ToCopy.cUnitPrice;
             cUnitPrice_Adult = ToCopy.cUnitPrice_Adult;
             cUnitPrice_Child = ToCopy.cUnitPrice_Child;
+            dtCouponRecieved = ToCopy.dtCouponRecieved;
             dtCreated = ToCopy.dtCreated;
             dtUpdate = ToCopy.dtUpdate;
             dtValue = ToCopy.dtValue;

@@ -5,7 +5,8 @@ namespace EldeTro.Cash_Interface
 {
     /// <summary>
     /// Read/write gate for one cache table: readers are counted, and a writer first blocks new
-    /// readers, then waits for current readers to leave. Waits poll every 50 ms.
+    /// readers, then waits for current readers to leave. Each check and count runs under this
+    /// object's monitor, and waits release it while they poll every 50 ms.
     /// </summary>
     public class CCash_Locker
     {
@@ -18,16 +19,22 @@ namespace EldeTro.Cash_Interface
         /// </summary>
         public void Enter_Read()
         {
-            while (bOnWrite)
+            lock (this)
             {
-                System.Threading.Thread.Sleep(50);
+                while (bOnWrite)
+                {
+                    System.Threading.Monitor.Wait(this, 50);
+                }
+                iReadCounter++;
             }
-            iReadCounter++;
         }
 
         public void Exit_Read()
         {
-            iReadCounter--;
+            lock (this)
+            {
+                iReadCounter--;
+            }
         }
 
         /// <summary>
@@ -36,14 +43,17 @@ namespace EldeTro.Cash_Interface
         /// </summary>
         public void Enter_Write()
         {
-            while (bOnWrite)
+            lock (this)
             {
-                System.Threading.Thread.Sleep(50);
-            }
-            bOnWrite = true;
-            while (iReadCounter > 0)
-            {
-                System.Threading.Thread.Sleep(50);
+                while (bOnWrite)
+                {
+                    System.Threading.Monitor.Wait(this, 50);
+                }
+                bOnWrite = true;
+                while (iReadCounter > 0)
+                {
+                    System.Threading.Monitor.Wait(this, 50);
+                }
             }
         }
 
@@ -52,7 +62,10 @@ namespace EldeTro.Cash_Interface
         /// </summary>
         public void Exit_Write()
         {
-            bOnWrite = false;
+            lock (this)
+            {
+                bOnWrite = false;
+            }
         }
     }
 

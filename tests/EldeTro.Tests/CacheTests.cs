@@ -18,6 +18,8 @@ namespace EldeTro.Tests
             public DataTable tblUsers = new DataTable();
             public int iLineLoads;
             public int iTableLoads;
+            public ManualResetEvent evCopy = new ManualResetEvent(true);
+            public ManualResetEvent evInCopy = new ManualResetEvent(false);
 
             public CTestUsers()
             {
@@ -47,7 +49,7 @@ namespace EldeTro.Tests
                 return Select("iItemId = " + iItemId);
             }
 
-            protected override bxUsers Copy(bxUsers ToCopy) { return new xUsers(ToCopy); }
+            protected override bxUsers Copy(bxUsers ToCopy) { evInCopy.Set(); evCopy.WaitOne(); return new xUsers(ToCopy); }
 
             protected override List<bxUsers> Copy(List<bxUsers> lstToCopy) { return lstToCopy.Select(Copy).ToList(); }
 
@@ -105,6 +107,24 @@ namespace EldeTro.Tests
         }
 
         [Fact]
+        public void MarkDirty_WhileAGetReads_WaitsForIt_AndBothFinish()
+        {
+            Users.Get(5, 1);
+            Users.evCopy.Reset();
+            Users.evInCopy.Reset();
+            var tGet = new Thread(() => Users.Get(5, 1)) { IsBackground = true };
+            tGet.Start();
+            Assert.True(Users.evInCopy.WaitOne(2000));
+            var tDirty = new Thread(() => Users.MarkDirty(5, 1)) { IsBackground = true };
+            tDirty.Start();
+            Assert.False(tDirty.Join(200));
+
+            Users.evCopy.Set();
+            Assert.True(tGet.Join(2000));
+            Assert.True(tDirty.Join(2000));
+        }
+
+        [Fact]
         public void Clear_MakesTheNextGetLoadTheTable()
         {
             Users.Get(5);
@@ -129,26 +149,37 @@ namespace EldeTro.Tests
         }
 
         [Fact]
-        public void AddsMngedCopy_KeepsThePackageFields()
+        public void AddsCopies_KeepThePackageFields()
         {
             var Copy = new xAddsMnged(new xAddsMnged { iPackageId = 4, bIsPackageHeader = true, bClean = true, iLineId = 9 });
             Assert.Equal(4, Copy.iPackageId);
             Assert.True(Copy.bIsPackageHeader);
             Assert.True(Copy.bClean);
+
+            var dt = new DateTime(2026, 12, 1);
+            var AddsCopy = new xAdds(new xAdds { iPackageId = 4, bIsPackageHeader = true, bBonPrinted = true, dtCouponRecieved = dt });
+            Assert.True(AddsCopy.bIsPackageHeader);
+            Assert.True(AddsCopy.bBonPrinted);
+            Assert.Equal(dt, AddsCopy.dtCouponRecieved);
         }
 
         [Fact]
         public void Locker_WriterWaitsForReaders_AndReadersForTheWriter()
         {
             var Locker = new CCash_Locker();
+            ThreadStart ReadMany = () => { for (int i = 0; i < 1000000; i++) { Locker.Enter_Read(); Locker.Exit_Read(); } };
+            var aReaders = new[] { new Thread(ReadMany), new Thread(ReadMany) };
+            foreach (Thread t in aReaders) t.Start();
+            foreach (Thread t in aReaders) t.Join();
+
             Locker.Enter_Read();
-            var tWrite = new Thread(Locker.Enter_Write);
+            var tWrite = new Thread(Locker.Enter_Write) { IsBackground = true };
             tWrite.Start();
             Assert.False(tWrite.Join(200));
             Locker.Exit_Read();
             Assert.True(tWrite.Join(2000));
 
-            var tRead = new Thread(Locker.Enter_Read);
+            var tRead = new Thread(Locker.Enter_Read) { IsBackground = true };
             tRead.Start();
             Assert.False(tRead.Join(200));
             Locker.Exit_Write();

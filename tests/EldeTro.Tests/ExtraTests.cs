@@ -107,7 +107,7 @@ namespace EldeTro.Tests
         [InlineData("bVatFree", 32)]
         [InlineData("bDateTiming", 64)]
         [InlineData("bDynamicInventory", 128)]
-        public void FlagBits_AreSetOnceAndNeverCleared(string sProperty, int iBit)
+        public void FlagBits_AreSetOnceAndClearedByFalse(string sProperty, int iBit)
         {
             var Extra = new CTestExtra { iFlag = 1 };
             Extra.bSet_iFlag = false;
@@ -115,11 +115,14 @@ namespace EldeTro.Tests
 
             pi.SetValue(Extra, true);
             pi.SetValue(Extra, true);
-            pi.SetValue(Extra, false);
-
             Assert.Equal(1 | iBit, Extra.iFlag);
             Assert.True((bool)pi.GetValue(Extra));
             Assert.True(Extra.bSet_iFlag);
+
+            pi.SetValue(Extra, false);
+            pi.SetValue(Extra, false);
+            Assert.Equal(1, Extra.iFlag);
+            Assert.False((bool)pi.GetValue(Extra));
         }
 
         [Fact]

@@ -69,6 +69,8 @@ namespace EldeTro.Tests
             Assert.Equal(4 | 32, Flags.BitsFlag);
             Assert.True(Flags.Equals(new ExtFlags(1 | 4 | 32)));
             Assert.False(Flags.Equals(new ExtFlags(4 | 32)));
+            Assert.False(Flags.Equals(null));
+            Assert.False(Flags.Equals("36"));
         }
 
         [Fact]

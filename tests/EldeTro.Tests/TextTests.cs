@@ -39,6 +39,8 @@ namespace EldeTro.Tests
             Assert.Equal("123 םולש", CStr.ReverseHeb("שלום 123"));
             Assert.Equal("Deluxe 12 רדח", CStr.ReverseHeb("חדר Deluxe 12"));
             Assert.Equal("Room 12", CStr.ReverseHeb("Room 12"));
+            Assert.Equal("רדח Deluxe Suite", CStr.ReverseHeb("Deluxe Suite חדר"));
+            Assert.Equal("EF GH ו AB CD םולש", CStr.ReverseHeb("שלום AB CD ו EF GH"));
         }
 
         [Fact]
