@@ -282,13 +282,13 @@ namespace EldeTro
             catch { }
 
             if (dsRooms == null || dsAdds == null) { return dsRooms ?? dsAdds; }
-            if (dsRooms != null && dsRooms.Tables != null)
+            if (dsRooms.Tables != null)
             {
                 // If there are no room rows, the extras result is returned as-is. That result may
-                // itself be null or empty.
+                // itself be empty.
                 if (dsRooms.Tables.Count == 0 || dsRooms.Tables[0].Rows.Count == 0) { return dsAdds; }
             }
-            if (dsAdds != null && dsAdds.Tables != null)
+            if (dsAdds.Tables != null)
             {
                 // If there are no extras rows, the room result is returned unchanged.
                 if (dsAdds.Tables.Count == 0 || dsAdds.Tables[0].Rows.Count == 0) { return dsRooms; }

@@ -464,45 +464,45 @@ namespace EldeTro
         public bool bFavorite
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 1d))) > 0); }
-            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 1d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 1d)); bSet_iFlag = true; } }
+            set { if (value != bFavorite) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 1d)); bSet_iFlag = true; } }
         }
         public bool bInventory
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 2d))) > 0); }
             // Bit 2 (value 4).
-            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 2d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 2d)); bSet_iFlag = true; } }
+            set { if (value != bInventory) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 2d)); bSet_iFlag = true; } }
         }
         public bool bOverLoadOnRoom
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 4d))) > 0); }
             // Bit 4 (value 16).
-            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 4d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 4d)); bSet_iFlag = true; } }
+            set { if (value != bOverLoadOnRoom) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 4d)); bSet_iFlag = true; } }
         }
 
         public bool bHidePackageLines
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 3d))) > 0); }
             // Bit 3 (value 8).
-            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 3d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 3d)); bSet_iFlag = true; } }
+            set { if (value != bHidePackageLines) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 3d)); bSet_iFlag = true; } }
         }
         public bool bVatFree
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 5d))) > 0); }
             // Bit 5 (value 32).
-            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 5d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 5d)); bSet_iFlag = true; } }
+            set { if (value != bVatFree) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 5d)); bSet_iFlag = true; } }
         }
 
         public bool bDynamicInventory
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 7d))) > 0); }
             // Bit 7 (value 128).
-            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 7d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 7d)); bSet_iFlag = true; } }
+            set { if (value != bDynamicInventory) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 7d)); bSet_iFlag = true; } }
         }
         public bool bDateTiming
         {
             get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 6d))) > 0); }
             // Bit 6 (value 64).
-            set { if (value != ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 6d))) > 0)) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 6d)); bSet_iFlag = true; } }
+            set { if (value != bDateTiming) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 6d)); bSet_iFlag = true; } }
         }
         public Int16 iDefaultQty
         {
