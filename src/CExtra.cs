@@ -463,46 +463,46 @@ namespace EldeTro
         /// </summary>
         public bool bFavorite
         {
-            get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 1d))) > 0); }
-            set { if (value != bFavorite) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 1d)); bSet_iFlag = true; } }
+            get { return ((iFlag & (1 << (int)eExtraFlag.Favorite)) > 0); }
+            set { if (value != bFavorite) { iFlag ^= 1 << (int)eExtraFlag.Favorite; bSet_iFlag = true; } }
         }
         public bool bInventory
         {
-            get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 2d))) > 0); }
+            get { return ((iFlag & (1 << (int)eExtraFlag.Inventory)) > 0); }
             // Bit 2 (value 4).
-            set { if (value != bInventory) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 2d)); bSet_iFlag = true; } }
+            set { if (value != bInventory) { iFlag ^= 1 << (int)eExtraFlag.Inventory; bSet_iFlag = true; } }
         }
         public bool bOverLoadOnRoom
         {
-            get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 4d))) > 0); }
+            get { return ((iFlag & (1 << (int)eExtraFlag.OverLoadOnRoom)) > 0); }
             // Bit 4 (value 16).
-            set { if (value != bOverLoadOnRoom) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 4d)); bSet_iFlag = true; } }
+            set { if (value != bOverLoadOnRoom) { iFlag ^= 1 << (int)eExtraFlag.OverLoadOnRoom; bSet_iFlag = true; } }
         }
 
         public bool bHidePackageLines
         {
-            get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 3d))) > 0); }
+            get { return ((iFlag & (1 << (int)eExtraFlag.WhenPackageHeader_HidePackageLines)) > 0); }
             // Bit 3 (value 8).
-            set { if (value != bHidePackageLines) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 3d)); bSet_iFlag = true; } }
+            set { if (value != bHidePackageLines) { iFlag ^= 1 << (int)eExtraFlag.WhenPackageHeader_HidePackageLines; bSet_iFlag = true; } }
         }
         public bool bVatFree
         {
-            get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 5d))) > 0); }
+            get { return ((iFlag & (1 << (int)eExtraFlag.VatFree)) > 0); }
             // Bit 5 (value 32).
-            set { if (value != bVatFree) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 5d)); bSet_iFlag = true; } }
+            set { if (value != bVatFree) { iFlag ^= 1 << (int)eExtraFlag.VatFree; bSet_iFlag = true; } }
         }
 
         public bool bDynamicInventory
         {
-            get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 7d))) > 0); }
+            get { return ((iFlag & (1 << (int)eExtraFlag.DynamicInventory)) > 0); }
             // Bit 7 (value 128).
-            set { if (value != bDynamicInventory) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 7d)); bSet_iFlag = true; } }
+            set { if (value != bDynamicInventory) { iFlag ^= 1 << (int)eExtraFlag.DynamicInventory; bSet_iFlag = true; } }
         }
         public bool bDateTiming
         {
-            get { return ((iFlag & System.Convert.ToInt32(Math.Pow(2d, 6d))) > 0); }
+            get { return ((iFlag & (1 << (int)eExtraFlag.DateTiming)) > 0); }
             // Bit 6 (value 64).
-            set { if (value != bDateTiming) { iFlag ^= System.Convert.ToInt32(Math.Pow(2d, 6d)); bSet_iFlag = true; } }
+            set { if (value != bDateTiming) { iFlag ^= 1 << (int)eExtraFlag.DateTiming; bSet_iFlag = true; } }
         }
         public Int16 iDefaultQty
         {
@@ -661,7 +661,7 @@ namespace EldeTro
             {
                 // iWeekendDays_Extras is a day mask with bit n for DayOfWeek n, Sunday being 0.
                 // For example, Friday plus Saturday is 32 + 64 = 96.
-                if ((System.Convert.ToInt32(Math.Pow(2d, System.Convert.ToInt32(dtDate.DayOfWeek))) & iWeekendDays_Extras) > 0)
+                if (((1 << (int)dtDate.DayOfWeek) & iWeekendDays_Extras) > 0)
                 {
                     cReturn = cWeekendDiff ;
                 }
@@ -669,7 +669,7 @@ namespace EldeTro
 
             // iDiscount is a percentage: 25 gives 75% of the price, and a value above 100 makes
             // the result negative.
-            cReturn = cReturn * (decimal.One - (((decimal)iDiscount) / (new decimal(100))));
+            cReturn = cReturn * (1 - iDiscount / 100m);
 
             return cReturn;
         }

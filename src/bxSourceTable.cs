@@ -11,7 +11,7 @@ namespace EldeTro
     public enum eExtraType_t { None = 0, Breakfast, Lunch, Dinner, OtherMeal, Spa, Restaurant };
 
     /// <summary>
-    /// Sequential codes from 1 to 7, not bit values.
+    /// Bit numbers in BCExtra.iFlag, from 1 to 7, not bit values.
     /// </summary>
     public enum eExtraFlag :int {
         Favorite = 1, 
