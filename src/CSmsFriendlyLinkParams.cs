@@ -62,7 +62,7 @@ namespace EldeTro
             Int16 iItemId = 0;
             Int16 iLineType = 0;
             int iOrderId = 0;
-            int iOrderState = 0;
+            int iReservationsLineId = 0;
             try
             {
                 string sCheckSum = sInput.Substring(sInput.Length - 1, 1);
@@ -70,7 +70,7 @@ namespace EldeTro
 
                 if (CheckSum(sInput) == sCheckSum)
                 {
-                    var tTmp = sInput.Split(Convert.ToChar(".")); ;
+                    var tTmp = sInput.Split(Convert.ToChar("."));
 
                     string s1 = tTmp[0];
                     string s2 = tTmp[1];
@@ -79,22 +79,22 @@ namespace EldeTro
                     string sOrderId = s2.Substring(0, s2.Length - 1);
 
                     iItemId = (Int16)ReverseBase(s1);
-                    iOrderId = (int)ReverseBase(sOrderId);
+                    iOrderId = ReverseBase(sOrderId);
                     iLineType = (Int16)ReverseBase(sLineType);
                     try
                     {
                         if (tTmp.Length > 2)
                         {
                             string s3 = tTmp[2];
-                            iOrderState = (int)ReverseBase(s3);
+                            iReservationsLineId = ReverseBase(s3);
                         }
                     }
                     catch
-                    { iOrderState = 0; }
+                    { iReservationsLineId = 0; }
                 }
             }
             catch { }
-            return new Tuple<Int16, int, Int16, int>(iItemId, iOrderId, iLineType , iOrderState); 
+            return new Tuple<Int16, int, Int16, int>(iItemId, iOrderId, iLineType , iReservationsLineId); 
         }
         public Tuple<Int16, Int32> Decrypt_InvoiceId(string sInput)
         {
@@ -104,7 +104,7 @@ namespace EldeTro
             try
             {
 
-                var tTmp = sInput.Split(Convert.ToChar(".")); ;
+                var tTmp = sInput.Split(Convert.ToChar("."));
 
                 string s1 = tTmp[0];
                 string s2 = tTmp[1];
@@ -115,7 +115,7 @@ namespace EldeTro
                 if (CheckSum(sInput.Substring(0, sInput.Length - 1)) == sCheckSum)
                 {
                     iItemId = (Int16)ReverseBase(s1);
-                    iInvoiceInternalKey = (int)ReverseBase(sInvoiceInternalKey);
+                    iInvoiceInternalKey = ReverseBase(sInvoiceInternalKey);
                 }
             }
             catch { }
@@ -179,7 +179,7 @@ namespace EldeTro
             string s = "";
 
             int iA = 65;
-            int iZero = 97;
+            int iLowerA = 97;
             if (0 <= i && i < 10)
             {
                 s = i.ToString();
@@ -191,7 +191,7 @@ namespace EldeTro
             }
             else if (36 <= i && i < 62)
             {
-                ch = Convert.ToChar(i - 26 - 10 + iZero);
+                ch = Convert.ToChar(i - 26 - 10 + iLowerA);
                 s = ch.ToString();
             }
             else
