@@ -218,8 +218,8 @@ namespace EldeTro
         /// </summary>
         public DataSet dsExtraInfo(Int16 iItemId, Int16 iExtraId)
         {
-            DateTime dtNow = Convert.ToDateTime("2000-01-01"); 
-            return dsExtraInfo(iItemId, iExtraId, dtNow);
+            DateTime dtRepl = Convert.ToDateTime("2000-01-01"); 
+            return dsExtraInfo(iItemId, iExtraId, dtRepl);
         }
         public abstract DataSet dsExtraInfo(Int16 iItemId, Int16 iExtraId, DateTime dtRepl);
         public abstract DataSet dsItemExtrasPriceList(Int16 iItemId, Int32 iExtraId);
@@ -334,12 +334,10 @@ namespace EldeTro
         public abstract DataSet dsSubItems(Int16 iItemId, Int16 iItemBranchId, Int32 iSubItemId);
         /// <summary>
         /// The three convenience overloads below fill the omitted branch id or sub-item id with 0.
-        /// Int32 and Int16 locals are used so that overload resolution picks the intended
-        /// signature.
         /// </summary>
-        public DataSet dsSubItems(Int16 iItemId) { Int32 i = 0; Int16 j = 0; return dsSubItems(iItemId, j, i); }
-        public DataSet dsSubItems(Int16 iItemId, Int32 iSubItemId) { Int16 j = 0; return dsSubItems(iItemId, j, iSubItemId); }
-        public DataSet dsSubItems(Int16 iItemId, Int16 iItemBranchId) { Int32 i = 0; return dsSubItems(iItemId, iItemBranchId, i); }
+        public DataSet dsSubItems(Int16 iItemId) { return dsSubItems(iItemId, 0, 0); }
+        public DataSet dsSubItems(Int16 iItemId, Int32 iSubItemId) { return dsSubItems(iItemId, 0, iSubItemId); }
+        public DataSet dsSubItems(Int16 iItemId, Int16 iItemBranchId) { return dsSubItems(iItemId, iItemBranchId, 0); }
 
         public abstract Int32 Upsert_SubItem(CSubItemDetails SI);
 
@@ -371,7 +369,7 @@ namespace EldeTro
         /// <summary>
         /// Passes reservation line id 0 to the three-argument overload.
         /// </summary>
-        public decimal cPaidSoFar(Int16 iItemId, Int32 iOrderId) { Int32 i=0; return cPaidSoFar(iItemId, iOrderId, i); }
+        public decimal cPaidSoFar(Int16 iItemId, Int32 iOrderId) { return cPaidSoFar(iItemId, iOrderId, 0); }
         public abstract decimal cPaidSoFar(Int16 iItemId, Int32 iOrderId, Int32 iReservationLineId);
         public abstract DataSet dsRoomsPaid(Int16 iInvoiceItemId, Int16 iItemId, Int32 iOrderId);
 
@@ -628,7 +626,7 @@ namespace EldeTro
         /// <summary>
         /// Passes 0 for both the order id and the reservation line id.
         /// </summary>
-        public DataSet dsMealsRpt_Step(Int16 iItemId, eMealsRpt_Fill_t eMealsRpt_Fill, DateTime dtDate) { Int32 i = 0, j = 0; return dsMealsRpt_Step(iItemId, eMealsRpt_Fill, dtDate, i, j); }
+        public DataSet dsMealsRpt_Step(Int16 iItemId, eMealsRpt_Fill_t eMealsRpt_Fill, DateTime dtDate) { return dsMealsRpt_Step(iItemId, eMealsRpt_Fill, dtDate, 0, 0); }
 
 
         public abstract DataSet dsKitchenRpt_Step(Int16 iItemId, eMealsRpt_Fill_t eMealsRpt_Fill, DateTime dtDate,
