@@ -51,13 +51,13 @@ namespace EldeTro
             try { _iWidth = Convert.ToInt32(arr.GetValue(0)); }
             catch { _iWidth = 100; }
 
-            try { _iStyle = (Int32)(Convert.ToInt32(arr.GetValue(1))); }
+            try { _iStyle = Convert.ToInt32(arr.GetValue(1)); }
             catch { _iStyle = 2; }
 
-            try { _bHideHotelName = Convert.ToInt16(arr.GetValue(2)) == 1 ? true : false; }
+            try { _bHideHotelName = Convert.ToInt16(arr.GetValue(2)) == 1; }
             catch { _bHideHotelName = false; }
 
-            try { _bLogo_TakeFromSite = Convert.ToInt16(arr.GetValue(3)) == 1 ? true : false; }
+            try { _bLogo_TakeFromSite = Convert.ToInt16(arr.GetValue(3)) == 1; }
             catch { _bLogo_TakeFromSite = false; }
             
             // Writes the string back in canonical four-field form, so a partial or malformed value
@@ -78,13 +78,13 @@ namespace EldeTro
             try { _iWidth = Convert.ToInt32(arr.GetValue(0)); }
             catch { _iWidth = 100; }
 
-            try { _iStyle = (Int32)(Convert.ToInt32(arr.GetValue(1))); }
+            try { _iStyle = Convert.ToInt32(arr.GetValue(1)); }
             catch { _iStyle = 2; }
 
-            try { _bHideHotelName = Convert.ToInt16(arr.GetValue(2)) == 1 ? true : false; }
+            try { _bHideHotelName = Convert.ToInt16(arr.GetValue(2)) == 1; }
             catch { _bHideHotelName = false; }
 
-            try { _bLogo_TakeFromSite = Convert.ToInt16(arr.GetValue(3)) == 1 ? true : false; }
+            try { _bLogo_TakeFromSite = Convert.ToInt16(arr.GetValue(3)) == 1; }
             catch { _bLogo_TakeFromSite = false; }
 
             // Normalises again, so a stored value of "250" reads back as "250~2~0~0".
