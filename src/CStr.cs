@@ -173,7 +173,7 @@ namespace EldeTro
                 }
 
             }
-            catch(Exception ex)
+            catch
             {
                 sValue = sValue_orig;
             }
@@ -267,7 +267,7 @@ namespace EldeTro
             if (smm.Length == 1) smm = "0" + smm;
             shh = dt.Hour.ToString();
             if (shh.Length == 1) shh = "0" + shh;
-            return shh + smm; ;
+            return shh + smm;
         }
 
 

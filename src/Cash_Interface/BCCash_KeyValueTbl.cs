@@ -71,7 +71,7 @@ namespace EldeTro.Cash_Interface {
                         bIsClean = true;    
                     }
                 }
-                catch (Exception e) {
+                catch {
                 }
 
                 finally {
@@ -87,7 +87,7 @@ namespace EldeTro.Cash_Interface {
 
                     Clean(iItemId, PK);
                 }
-                catch (Exception e) {
+                catch {
                 }
 
                 finally {
@@ -220,7 +220,7 @@ namespace EldeTro.Cash_Interface {
                     _ItemIsClean[iItemId] = true;
                 }
             }
-            catch (Exception e) {
+            catch {
             }
         }
 
